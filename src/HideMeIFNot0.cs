@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class HideMeIFNot0 : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        // The check compares a string, so only the exact text "0" hides the object.
+        if (iStaticVars.CurrentXmlFolderID == "0")
+        {
+            this.gameObject.SetActive(false);
+        }
+    }
+}
