@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds camera sizing values only; Start and Update do nothing.
+/// Start applies orthographicSize and aspect to the camera; Update does nothing.
 /// </summary>
 public class DispalyResi : MonoBehaviour
 {
@@ -13,6 +13,8 @@ public class DispalyResi : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        camera.orthographicSize = orthographicSize;
+        camera.aspect = aspect;
     }
 
     // Update is called once per frame

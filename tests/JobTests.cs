@@ -206,6 +206,28 @@ public class JobTests : IDisposable
         Assert.Equal((800, 600, true), (Screen.width, Screen.height, Screen.fullScreen));
     }
 
+    [Theory]
+    [InlineData("0", true)]
+    [InlineData("00", false)]
+    public void ObjectIsHiddenUnlessTheFolderIs0(string folder, bool shown)
+    {
+        iStaticVars.CurrentXmlFolderID = folder;
+        HideMeIFNot0 hide = Make<HideMeIFNot0>();
+        hide.gameObject.SendMessage("Start");
+        Assert.Equal(shown, hide.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void CameraTakesTheSizesOfItsDisplayComponent()
+    {
+        DispalyResi display = Make<DispalyResi>();
+        display.camera = Make<Camera>();
+        display.orthographicSize = 7;
+        display.aspect = 1.5f;
+        display.gameObject.SendMessage("Start");
+        Assert.Equal((7f, 1.5f), (display.camera.orthographicSize, display.camera.aspect));
+    }
+
     [Fact]
     public void FileIsLookedForInTheChosenFolderOnly()
     {
