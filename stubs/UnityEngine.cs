@@ -91,13 +91,12 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>()
         {
-            T found = GetComponent<T>();
+            if (GetComponent<T>() is T own) return own;
             foreach (Transform child in transform)
             {
-                if (found != null) break;
-                found = child.gameObject.GetComponentInChildren<T>();
+                if (child.gameObject.GetComponentInChildren<T>() is T found) return found;
             }
-            return found;
+            return default;
         }
 
         // Calls the method, private ones too, on each component that has it.
