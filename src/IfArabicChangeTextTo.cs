@@ -26,11 +26,12 @@ public class IfArabicChangeTextTo : MonoBehaviour
             textOfBTN = TextToChange;
         }
         OriginalString = textOfBTN.text;
+        OnEnable();
     }
 
     /// <summary>
     /// The text is re-checked on each enable. On the first enable, Start has not yet run, so
-    /// textOfBTN is null and the exception is swallowed.
+    /// textOfBTN is null and the exception is swallowed; Start then runs the check itself.
     /// </summary>
     private void OnEnable()
     {

@@ -39,15 +39,19 @@ public class InstantiateResources : MonoBehaviour
             }
             else if (PrefAppName != "")
             {
-                IGammeObject = Instantiate(Resources.Load(PrefAppPath + PrefAppName), parentObject.transform, false) as GameObject;
+                Object prefab = Resources.Load(PrefAppPath + PrefAppName);
+                if (prefab != null)
+                {
+                    IGammeObject = Instantiate(prefab, parentObject.transform, false) as GameObject;
+                }
             }
         }
         else
         {
             Debug.Log("You already Istantiate: " + PrefAppPath + PrefAppName);
         }
-        // This branch also runs when the Resources path is not found, because Instantiate then has
-        // nothing to clone.
+        // This branch also runs when the Resources path is not found, because nothing is then
+        // instantiated.
         if (IGammeObject == null)
         {
             Debug.Log("WARINING WE CAN'T ISTANTIATE: " + PrefAppPath + PrefAppName);

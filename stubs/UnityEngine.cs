@@ -32,9 +32,10 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
+            // As in Unity, a null original has nothing to clone, so it throws.
             if (original == null)
             {
-                return null;
+                throw new ArgumentException("The object to instantiate is null.");
             }
             Object copy = original is GameObject gameObject ? gameObject.CloneTree() : (Object)original.MemberwiseClone();
             copy.name = original.name + "(Clone)";

@@ -121,7 +121,7 @@ public class JobTests : IDisposable
         change.TargetTextToDetectLang = watched;
         button.SendMessage("OnEnable");
         button.SendMessage("Start");
-        Assert.Equal("Lesson", label.text);
+        Assert.Equal("الدرس", label.text);
         button.SendMessage("OnEnable");
         Assert.Equal("الدرس", label.text);
         watched.text = "Lesson";
