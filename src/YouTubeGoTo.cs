@@ -13,7 +13,7 @@ public class YouTubeGoTo : MonoBehaviour
 
 
     public Scrollbar Slider_scrollbar;
-    private int ContentVedioHight = 0;
+    private int ContentVideoHeight = 0;
     public int BouttomHight = 60;
     public GameObject PrefAppForUnitBttn;
     public GameObject PrefAppForVedioBttn;
@@ -22,49 +22,49 @@ public class YouTubeGoTo : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        IntiateResourse();
+        InstantiateButtons();
     }
 
-    void IntiateResourse()
+    void InstantiateButtons()
     {
 
         for (int i = 0; i < YouTubeLinks.UnitsNames.Length; i++)
         {
-            GameObject vTemplayer_Prefab = Instantiate(PrefAppForUnitBttn);
-            vTemplayer_Prefab.GetComponentInChildren<Text>().text = YouTubeLinks.UnitsNames[i];
-            vTemplayer_Prefab.transform.parent = parentGameObject.transform;
+            GameObject unitButton = Instantiate(PrefAppForUnitBttn);
+            unitButton.GetComponentInChildren<Text>().text = YouTubeLinks.UnitsNames[i];
+            unitButton.transform.parent = parentGameObject.transform;
             // Each title row and each video button adds BouttomHight to the content height. For
             // example, 34 titles and 60 buttons at 60 give 5640, so the content grows tall enough
             // to scroll to the last row.
-            ContentVedioHight += BouttomHight;
+            ContentVideoHeight += BouttomHight;
 
-            for (int j = 0; j < YouTubeLinks.UnitsVediosLinks[i].Count; j++)
+            for (int j = 0; j < YouTubeLinks.UnitsVideosLinks[i].Count; j++)
             {
-                GameObject VeiodInUnitBTN = Instantiate(PrefAppForVedioBttn);
+                GameObject videoButton = Instantiate(PrefAppForVedioBttn);
                 // A lesson with a single video shows ">" instead of the number "1".
-                if (YouTubeLinks.UnitsVediosLinks[i].Count == 1)
+                if (YouTubeLinks.UnitsVideosLinks[i].Count == 1)
                 {
-                    VeiodInUnitBTN.GetComponentInChildren<Text>().text = ">";
+                    videoButton.GetComponentInChildren<Text>().text = ">";
                 }
                 else
                 {
-                    VeiodInUnitBTN.GetComponentInChildren<Text>().text = (j + 1).ToString();
+                    videoButton.GetComponentInChildren<Text>().text = (j + 1).ToString();
                 }
                 // The button name records "unit_lesson" indices. For example, "3_1" is the second
                 // video of the fourth entry. SetUnitID parses it back, so the name format and the
                 // parser must change together.
-                VeiodInUnitBTN.name = i + "_" + j;
+                videoButton.name = i + "_" + j;
 
                 // The button is declared inside the loop, so each lambda captures its own button
                 // and reads that button's name when clicked.
-                VeiodInUnitBTN.GetComponent<Button>().onClick.AddListener(() => SetUnitID(VeiodInUnitBTN.name));
-                VeiodInUnitBTN.transform.parent = parentGameObject.transform;
-                ContentVedioHight += BouttomHight;
+                videoButton.GetComponent<Button>().onClick.AddListener(() => SetUnitID(videoButton.name));
+                videoButton.transform.parent = parentGameObject.transform;
+                ContentVideoHeight += BouttomHight;
             }
 
         }
         RectTransform rt = parentGameObject.GetComponent<RectTransform>();
-        rt.sizeDelta = new Vector2(rt.sizeDelta.x, ContentVedioHight);
+        rt.sizeDelta = new Vector2(rt.sizeDelta.x, ContentVideoHeight);
         // A value of 1 puts the vertical scrollbar at the top, so the list opens on the first
         // lesson.
         Slider_scrollbar.value = 1;
@@ -81,16 +81,16 @@ public class YouTubeGoTo : MonoBehaviour
     /// Expects a name of the form "i_j" with both parts integers. Any other format throws in
     /// int.Parse before OpenURL runs.
     /// </summary>
-    public void SetUnitID(string _Name)
+    public void SetUnitID(string buttonName)
     {
-        string[] tempNames = _Name.Split(char.Parse("_"));
-        CurrentunitID = int.Parse(tempNames[0]);
-        CurrentLessonID = int.Parse(tempNames[1]);
+        string[] indices = buttonName.Split('_');
+        CurrentunitID = int.Parse(indices[0]);
+        CurrentLessonID = int.Parse(indices[1]);
         OpenURL();
     }
 
     public void OpenURL()
     {
-        Application.OpenURL(YouTubeLinks.UnitsVediosLinks[CurrentunitID][CurrentLessonID]);
+        Application.OpenURL(YouTubeLinks.UnitsVideosLinks[CurrentunitID][CurrentLessonID]);
     }
 }

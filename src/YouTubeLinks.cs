@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Holds the lesson titles and their video links. The two collections are matched by position:
-/// entry i of UnitsNames labels the list at index i of UnitsVediosLinks. Both hold 34 entries.
+/// entry i of UnitsNames labels the list at index i of UnitsVideosLinks. Both hold 34 entries.
 /// </summary>
 public static class YouTubeLinks
 {
@@ -72,7 +72,7 @@ public static class YouTubeLinks
     /// have at least that many entries. An empty inner list gives the lesson a title row with no
     /// video buttons.
     /// </summary>
-    public static List<List<string>> UnitsVediosLinks;
+    public static List<List<string>> UnitsVideosLinks;
 
     /// <summary>
     /// The static constructor fills the links before any member of this class is first used.
@@ -83,7 +83,7 @@ public static class YouTubeLinks
         // The numbered markers count from 1, but list indices count from 0. Marker 1 is index 0,
         // which belongs to "Unit 1 - Lesson 1". Short youtu.be links and full watch?v= links are
         // both accepted, because they are only handed to the system browser.
-        UnitsVediosLinks = new List<List<string>>() {
+        UnitsVideosLinks = new List<List<string>>() {
         //1
         new List<string>() { "https://youtu.be/RNKzvRwhoLs" ,
                                 "https://youtu.be/B027svjgh0c",

@@ -90,13 +90,13 @@ public class JobTests : IDisposable
         list.gameObject.SendMessage("Start");
 
         Transform[] items = list.parentGameObject.transform.Cast<Transform>().ToArray();
-        Assert.Equal(YouTubeLinks.UnitsNames.Length + YouTubeLinks.UnitsVediosLinks.Sum(l => l.Count), items.Length);
+        Assert.Equal(YouTubeLinks.UnitsNames.Length + YouTubeLinks.UnitsVideosLinks.Sum(l => l.Count), items.Length);
         Assert.Equal((items.Length * 60f, 1f), (list.parentGameObject.GetComponent<RectTransform>().sizeDelta.y, list.Slider_scrollbar.value));
         string[] names = YouTubeLinks.UnitsNames;
         Assert.Equal(new[] { names[0], "1", "2", names[1], "1", "2", "3", names[2], "1", "2", names[3], ">" },
             items.Take(12).Select(item => item.GetComponentInChildren<Text>().text));
         Assert.Equal(new[] { "0_0", "0_1", "1_0" }, new[] { 1, 2, 4 }.Select(i => items[i].name));
-        Assert.Equal("OpenURL: " + YouTubeLinks.UnitsVediosLinks[1][2] + "\n",
+        Assert.Equal("OpenURL: " + YouTubeLinks.UnitsVideosLinks[1][2] + "\n",
             Output(list.parentGameObject.transform.Find("1_2").GetComponent<Button>().onClick.Invoke));
     }
 
