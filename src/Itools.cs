@@ -11,8 +11,7 @@ public class Itools : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        List<int> WormAgents = new List<int>();
-        SetFullScren(rt);
+        SetFullScreen(rt);
     }
 
     // Update is called once per frame
@@ -22,7 +21,7 @@ public class Itools : MonoBehaviour
     }
 
 
-    void SetFullScren(RectTransform panelRectTransform)
+    void SetFullScreen(RectTransform panelRectTransform)
     {
 
         // Anchors at the corners with zero offsets make the panel exactly fill its parent,
@@ -36,7 +35,7 @@ public class Itools : MonoBehaviour
         panelRectTransform.offsetMax = new Vector2(panelRectTransform.offsetMax.x, 0);
 
     }
-    void GenerateRandumUniqeIntArray(ref List<int> randomList, int mini, int max, int length)
+    void GenerateRandomUniqueIntArray(ref List<int> randomList, int mini, int max, int length)
     {
         // The request is refused when more unique values are asked for than the range holds. For
         // example, mini 0, max 5 and length 6 is refused.
@@ -69,10 +68,10 @@ public class Itools : MonoBehaviour
         // in ascending order.
         for (int i = 0; i < max; i++)
         {
-            int randumInt = helper[Random.Range(0, helper.Count)];
-            randomList.Add(randumInt);
-            helper.Remove(randumInt);
-            Debug.Log("randomList [" + i + "] " + randumInt);
+            int randomInt = helper[Random.Range(0, helper.Count)];
+            randomList.Add(randomInt);
+            helper.Remove(randomInt);
+            Debug.Log("randomList [" + i + "] " + randomInt);
         }
         Debug.Log("Sort randomList [0] " + randomList[0]);
         randomList.Sort();

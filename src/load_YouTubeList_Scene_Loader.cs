@@ -16,7 +16,7 @@ public class load_YouTubeList_Scene_Loader : MonoBehaviour
     }
 
 
-    private string MainSeneName = "YouTubeList";
+    private string MainSceneName = "YouTubeList";
     /// <summary>
     /// Switches the screen to landscape before loading the scene, so the list appears in landscape
     /// orientation.
@@ -25,6 +25,6 @@ public class load_YouTubeList_Scene_Loader : MonoBehaviour
     {
         Debug.Log("YouTubeList.............");
         OrientationModify.LandscapeLeft();
-        SceneManager.LoadScene(MainSeneName);
+        SceneManager.LoadScene(MainSceneName);
     }
 }
