@@ -40,8 +40,7 @@ public class ColoringImage : MonoBehaviour
     {
         // Clearing the canvas first means strokes from the previous image never carry over.
         _Drawable.ResetCanvas();
-        Texture m_Texture = Resources.Load(path + "/" + currentImageID) as Texture;
-        m_RawImage.texture = m_Texture;
+        m_RawImage.texture = Resources.Load(path + "/" + currentImageID) as Texture;
         Debug.Log("Done..........");
         setTitle();
     }
@@ -50,16 +49,16 @@ public class ColoringImage : MonoBehaviour
     {
         try
         {
-            string temp = (Resources.Load(path + "/" + currentImageID + "_t") as TextAsset).ToString();
+            string title = (Resources.Load(path + "/" + currentImageID + "_t") as TextAsset).ToString();
             // A title file whose text is "false" (in any letter case) hides this whole object
             // instead of setting a title. A missing title asset leaves the old text unchanged.
-            if (temp.ToLower() == "false")
+            if (title.ToLower() == "false")
             {
                 this.gameObject.SetActive(false);
             }
             else
             {
-                titleText.text = temp;
+                titleText.text = title;
             }
         }
         catch (System.Exception)
@@ -92,7 +91,6 @@ public class ColoringImage : MonoBehaviour
     {
         // Counts every Texture2D in the folder. Image names are assumed to run without gaps from 1
         // to this count.
-        Object[] Texture2DAllFile = Resources.LoadAll(path, typeof(Texture2D));
-        return (Texture2DAllFile.Length);
+        return Resources.LoadAll(path, typeof(Texture2D)).Length;
     }
 }
